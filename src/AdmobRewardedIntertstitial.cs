@@ -106,6 +106,7 @@ public class AdmobRewardedIntertstitial : Singleton<AdmobRewardedIntertstitial>
 		if(isAdAvailable)
 		{
 		_RewardBasedVideoAd.Show();
+			isAdAvailable=false;
 			// Requests the next video right away so one can be ready for the following call.
 			requestVideoInterstitial();
 		}
