@@ -94,5 +94,5 @@ namespace GoogleMobileAds.Api
 		public static readonly AdSize Banner=new AdSize();
 	}
 
-	public enum AdPosition { Top, Bottom }
+	public enum AdPosition { Bottom }
 }
