@@ -41,10 +41,10 @@ public class AdmobRewardedIntertstitial : Singleton<AdmobRewardedIntertstitial>
 			.AddKeyword("unity")
 			.Build();
 				
-				var BannerId = Z.ZSettings.Instance.GetAdmobRewadedAdId();
-		_RewardBasedVideoAd.LoadAd(request,BannerId);
+				var adUnitId = Z.ZSettings.Instance.GetAdmobRewadedAdId();
+		_RewardBasedVideoAd.LoadAd(request,adUnitId);
 		
-		  print("[AdmobBanner]-> InstentiateBanner ()--ID:"+ BannerId);
+		  print("[AdmobBanner]-> InstentiateBanner ()--ID:"+ adUnitId);
 		 // Register for ad events.
         _RewardBasedVideoAd.OnAdLoaded -= HandleAdLoaded;
         _RewardBasedVideoAd.OnAdFailedToLoad -= HandleAdFailedToLoad;
