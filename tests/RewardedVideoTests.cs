@@ -4,7 +4,7 @@ using UnityEngine.Advertisements;
 using Xunit;
 
 /// <summary>
-/// One test a job, through the scripts joined as the start joins them; the stand-ins hold static state.
+/// The reward button and the Admob video, joined as the start joins them; the stand-ins hold static state.
 /// </summary>
 public class RewardedVideoTests
 {
